@@ -1,0 +1,9 @@
+global using System;
+global using System.Collections.Generic;
+global using System.ComponentModel.DataAnnotations;
+global using System.Linq;
+global using System.Text;
+global using System.Threading.Tasks;
+global using Volo.Abp.Reflection;
+global using Pelmenia.Dash.ProjectService;
+global using Pelmenia.Dash.ProjectService.Localization;

@@ -1,0 +1,10 @@
+/*
+ * Project privacy options; Open is the only value and equals zero.
+ */
+namespace Pelmenia.Dash.ProjectService
+{
+    public enum PrivacyType
+    {
+        Open
+    }
+}

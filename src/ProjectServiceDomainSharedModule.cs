@@ -1,8 +1,8 @@
 /*
  * Registers the project service's shared parts with ABP at startup. The assembly's embedded files
  * are added to the virtual file system, and the ProjectService text resource is registered with
- * English as its default and the validation texts as its base. Exception codes in the
- * ProjectService namespace are mapped to that resource.
+ * English as its default and the validation texts as its base. Exception codes in the Project
+ * namespace are mapped to that resource.
  */
 using Volo.Abp.Localization;
 using Volo.Abp.Localization.ExceptionHandling;
@@ -38,7 +38,7 @@ namespace Pelmenia.Dash.ProjectService
 
             Configure<AbpExceptionLocalizationOptions>(options =>
             {
-                options.MapCodeNamespace("ProjectService", typeof(ProjectServiceResource));
+                options.MapCodeNamespace("Project", typeof(ProjectServiceResource));
             });
 
         }

@@ -23,6 +23,6 @@ namespace Pelmenia.Dash.ProjectService
         Gantt,
         Table,
         Forms,
-        Finance = 14
+        Finance
     }
 }

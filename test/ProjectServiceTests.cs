@@ -1,6 +1,6 @@
 /*
  * Tests of the project service's shared module as ABP starts it, its statistics event and names,
- * and the defaults of its option enums.
+ * and the defaults and values of its option enums.
  */
 using System.Reflection;
 using System.Text.Json;
@@ -41,7 +41,7 @@ namespace Pelmenia.Dash.ProjectService
             }
 
             var codeNamespaces = services.GetRequiredService<IOptions<AbpExceptionLocalizationOptions>>().Value.CodeNamespaces;
-            Assert.Equal(typeof(ProjectServiceResource), codeNamespaces["ProjectService"]);
+            Assert.Equal(typeof(ProjectServiceResource), codeNamespaces[ProjectDomainErrorCodes.ProjectNotFound.Split(':')[0]]);
             application.Shutdown();
         }
 
@@ -83,6 +83,7 @@ namespace Pelmenia.Dash.ProjectService
             Assert.Equal(StatusType.Active, default(StatusType));
             Assert.Equal(PrivacyType.Open, default(PrivacyType));
             Assert.Equal(TypeType.Normal, default(TypeType));
+            Assert.Equal(Enum.GetNames<StartPageType>().Length, Enum.GetValues<StartPageType>().Distinct().Count());
         }
     }
 }
